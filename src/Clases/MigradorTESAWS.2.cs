@@ -1,15 +1,11 @@
 using PAComun.Properties;
 using PGNucleo;
-using PGNucleo.Clases.Comun;
 using PGNucleo.Clases.Patrones;
 using Servicio_Migracion.Migrador;
-using Servicio_Tesa.Clases.Datos;
 using Servicio_Tesa.DoorsWebService;
 using Servicio_Tesa.EventsWS;
 using Servicio_Tesa.LockingPlanWebService;
 using Servicio_Tesa.UsersWebService;
-using Servicio_Tesa.Utilidades;
-using Servicio_Tesa.WatchdogWebService;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -26,7 +22,6 @@ namespace Servicio_Tesa.Clases
 	public partial class MigradorTESAWS : ICreadorFactory
 	{
 		#region Campos
-		protected static bool _Autenticated = false;
 		protected static Dictionary<int, userInfo> cacheUserInfoPorIdUsuarioQualeto = new Dictionary<int, userInfo>();
 		protected static Dictionary<int, userInfo> cacheUserInfoPorIdTesa = new Dictionary<int, userInfo>();
 		#endregion

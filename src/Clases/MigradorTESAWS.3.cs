@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using Servicio_Migracion.Migrador;
 using Servicio_Migracion;
 using PGNucleo.Clases.Patrones;
-using PGNucleo.DB;
 
 
 namespace Servicio_Tesa.Clases

@@ -1,4 +1,3 @@
-using PGNucleo.Clases.Otros;
 using System;
 using System.Linq;
 using System.Net.NetworkInformation;

@@ -1,11 +1,8 @@
 using BD;
 using PAComun.Clases.ServicioMigracion;
-using Servicio_Migracion.Clases.Qualeto;
 using Servicio_Migracion.Migrador;
 using Servicio_Tesa.LockingPlanWebService;
 using Servicio_Tesa.Properties;
-using Servicio_Tesa.scReader;
-using Servicio_Tesa.SmartAirService;
 using Servicio_Tesa.UsersWebService;
 using System;
 using System.Collections.Generic;
@@ -54,10 +51,10 @@ namespace Servicio_Tesa.Clases
         public delegate void Delegate_EventoLog(string mensaje);
         public event Delegate_EventoLog EventoLog;
 
-        public delegate void Delegate_EventoApertura(BD.ACC_Puerta puerta, BD.GEN_Entidad_Texto usuario, DateTime fecha);
+        public delegate void Delegate_EventoApertura(int idPuerta, int idUsuario, DateTime fecha, int idTipoEstadoAcceso);
         public event Delegate_EventoApertura EventoApertura;
 
-        public delegate void Delegate_EventoAlarmaApertura(BD.ACC_Puerta puerta, BD.ALR_Tipo_Alarma tipoAlarma, string mensaje);
+        public delegate void Delegate_EventoAlarmaApertura(int? idPuerta, DateTime fecha);
         public event Delegate_EventoAlarmaApertura EventoAlarmaApertura;
 
         #endregion
@@ -104,8 +101,8 @@ namespace Servicio_Tesa.Clases
         }
 
         /// <summary>
-        /// Setting the configuration also copies the credentials into the shared static properties
-        /// used by the service calls.
+        /// Setting the configuration also copies the server, the port and the credentials into the
+        /// shared static properties used by the service calls.
         /// </summary>
         public ConfiguracionServicioMigracionTESA Configuracion
         {
@@ -116,6 +113,8 @@ namespace Servicio_Tesa.Clases
             set
             {
                 _Configuracion = value;
+                ServidorWS = _Configuracion.ServidorWS;
+                PuertoServidorWS = _Configuracion.PuertoServidorWS;
                 NombreAccesoWS = _Configuracion.NombreAccesoWS;
                 PasswordAccesoWS = _Configuracion.PasswordAccesoWS;
             }
