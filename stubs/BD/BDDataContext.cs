@@ -62,10 +62,14 @@ namespace BD
         private readonly string _CadenaConexion;
 
         /// <summary>
-        /// Usa la cadena de conexión "BD" del fichero de configuración de la aplicación.
+        /// La cadena de conexión "BD" del fichero de configuración, leída una vez: en Mono, el
+        /// primer uso de un servicio web cambia la configuración que ve ConfigurationManager.
         /// </summary>
+        private static readonly Lazy<string> CadenaConexionConfigurada =
+            new Lazy<string>(() => ConfigurationManager.ConnectionStrings["BD"].ConnectionString);
+
         public BDDataContext()
-            : this(ConfigurationManager.ConnectionStrings["BD"].ConnectionString)
+            : this(CadenaConexionConfigurada.Value)
         {
         }
 

@@ -89,7 +89,7 @@ namespace Servicio_Tesa.Tests
             Ejecutar("DROP SCHEMA public CASCADE; CREATE SCHEMA public;" + File.ReadAllText(Path.Combine(Raiz, "db", "esquema.sql")));
         }
 
-        static string CadenaConexion => System.Configuration.ConfigurationManager.ConnectionStrings["BD"].ConnectionString;
+        static readonly string CadenaConexion = System.Configuration.ConfigurationManager.ConnectionStrings["BD"].ConnectionString;
 
         static void EsperarPuerto(int puerto)
         {
@@ -110,6 +110,7 @@ namespace Servicio_Tesa.Tests
 
         public void Dispose()
         {
+            if (_Sustituto.HasExited) return;
             _Sustituto.Kill();
             _Sustituto.WaitForExit();
         }
