@@ -62,10 +62,17 @@ namespace BD
         private readonly string _CadenaConexion;
 
         /// <summary>
+        /// La cadena de conexión "BD" del fichero de configuración de la aplicación, leída una vez:
+        /// en Mono, la primera llamada de un proxy de System.Web.Services cambia el sistema de
+        /// configuración y ConnectionStrings deja de tener "BD".
+        /// </summary>
+        private static readonly string CadenaConexionConfigurada = ConfigurationManager.ConnectionStrings["BD"].ConnectionString;
+
+        /// <summary>
         /// Usa la cadena de conexión "BD" del fichero de configuración de la aplicación.
         /// </summary>
         public BDDataContext()
-            : this(ConfigurationManager.ConnectionStrings["BD"].ConnectionString)
+            : this(CadenaConexionConfigurada)
         {
         }
 

@@ -89,7 +89,9 @@ namespace Servicio_Tesa.Tests
             Ejecutar("DROP SCHEMA public CASCADE; CREATE SCHEMA public;" + File.ReadAllText(Path.Combine(Raiz, "db", "esquema.sql")));
         }
 
-        static string CadenaConexion => System.Configuration.ConfigurationManager.ConnectionStrings["BD"].ConnectionString;
+        // Se lee una vez, antes de cualquier llamada SOAP: en Mono, la primera llamada de un proxy de
+        // System.Web.Services cambia el sistema de configuración y ConnectionStrings deja de tener "BD".
+        static readonly string CadenaConexion = System.Configuration.ConfigurationManager.ConnectionStrings["BD"].ConnectionString;
 
         static void EsperarPuerto(int puerto)
         {
