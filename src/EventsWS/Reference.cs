@@ -281,6 +281,9 @@ namespace Servicio_Tesa.EventsWS {
         DENIAL_VERY_LOW_BATTERIES,
         
         /// <remarks/>
+        DOOR_LEFT_OPEN,
+        
+        /// <remarks/>
         INTERNAL_HANDLE,
         
         /// <remarks/>
