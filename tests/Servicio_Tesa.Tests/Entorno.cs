@@ -40,12 +40,19 @@ namespace Servicio_Tesa.Tests
                 $"\"{Path.Combine(Raiz, "stubs/TesaSmartairPlatform/bin/Release/net10.0/TesaSmartairPlatform.dll")}\" --datos \"{fichero}\" --urls https://localhost:{Puerto}" +
                 $" --Kestrel:Certificates:Default:Path=\"{certs}/cert.pem\" --Kestrel:Certificates:Default:KeyPath=\"{certs}/key.pem\"")
             { UseShellExecute = false, RedirectStandardOutput = true });
-            EsperarPuerto(Puerto);
-
-            Migrador = new MigradorTESAWS("TESA");
-            Migrador.EventoLog += Log.Add;
-            Migrador.Configuracion = Configuracion(Puerto);
-            if (conectar) Migrador.Conectar();
+            try
+            {
+                EsperarPuerto(Puerto);
+                Migrador = new MigradorTESAWS("TESA");
+                Migrador.EventoLog += Log.Add;
+                Migrador.Configuracion = Configuracion(Puerto);
+                if (conectar) Migrador.Conectar();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         public static ConfiguracionServicioMigracionTESA Configuracion(int puerto) => new ConfiguracionServicioMigracionTESA
