@@ -1,6 +1,6 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Servicio_Tesa.Clases;
 using Servicio_Tesa.LockingPlanWebService;
 using Xunit;
@@ -21,28 +21,36 @@ namespace Servicio_Tesa.Tests
             INSERT INTO PAC_ReglaCalendario (ID, IDCalendario, Orden, IDTipoDia) VALUES (1, 1, 1, 1);
             INSERT INTO PAC_HorarioReglaCalendario (IDReglaCalendario, MinutoInicio, MinutoFin) VALUES (1, 480, 900);";
 
-        [Fact]
-        public void Paso5_HorarioYPlanesDeCierre_SeEnvianSeCorrigenYSeRetiran_YUnaSegundaPasadaNoEnviaNada()
-        {
-            // TESA ya tiene el horario 1 (ajeno) y dos planes del usuario 3: la puerta 7 con otro horario
-            // y la puerta 8, que la plataforma ya no le concede.
-            using (var entorno = new Entorno("{" + Operador + @",
-                ""puertas"": [ { ""doorId"": 7, ""doorName"": ""Garaje"" }, { ""doorId"": 8, ""doorName"": ""Archivo"" } ],
-                ""usuarios"": [ { ""userId"": 3, ""userName"": ""Eva Ruiz"", ""externalId"": ""1"" } ],
-                ""horarios"": [ { ""id"": 1, ""name"": ""Ajeno"" } ],
-                ""planesCierre"": [ { ""userId"": 3, ""doorId"": 7, ""canOpen"": true, ""timezoneCode"": 1 },
-                                    { ""userId"": 3, ""doorId"": 8, ""canOpen"": true, ""timezoneCode"": 1 } ] }"))
-            {
-                Entorno.Ejecutar(CalendarioOficinas + @"
-                    INSERT INTO PAC_Persona (ID, Nombre) VALUES (1, 'Eva');
-                    INSERT INTO REC_Recurso (ID, IDTipoRecurso, IDTipoEstadoRecurso, Nombre) VALUES (1, 1, 1, 'Garaje'), (2, 1, 1, 'Archivo');
-                    INSERT INTO MIG_Migracion (Tabla, Objeto, IDQualeto, Migrado) VALUES
-                        ('TESA_Puerta', '7', 1, true), ('TESA_Puerta', '8', 2, true), ('TESA_Trabajador', '3', 1, true);
-                    INSERT INTO ACC_Perfil (ID, Nombre) VALUES (1, 'Garaje');
-                    INSERT INTO ACC_Perfil_Recurso (IDPerfil, IDRecurso, IDCalendario) VALUES (1, 1, 1);
-                    INSERT INTO ACC_Persona (IDPersona, IDPerfil) VALUES (1, 1);");
+        // TESA ya tiene el horario 1 (ajeno) y dos planes de Eva (usuario 3): la puerta 7 con otro horario
+        // y la puerta 8, que la plataforma ya no le concede.
+        const string DatosTESA = "{" + Operador + @",
+            ""puertas"": [ { ""doorId"": 7, ""doorName"": ""Garaje"" }, { ""doorId"": 8, ""doorName"": ""Archivo"" } ],
+            ""usuarios"": [ { ""userId"": 3, ""userName"": ""Eva Ruiz"", ""externalId"": ""1"" } ],
+            ""horarios"": [ { ""id"": 1, ""name"": ""Ajeno"" } ],
+            ""planesCierre"": [ { ""userId"": 3, ""doorId"": 7, ""canOpen"": true, ""timezoneCode"": 1 },
+                                { ""userId"": 3, ""doorId"": 8, ""canOpen"": true, ""timezoneCode"": 1 } ] }";
 
-                Paso5(entorno);
+        // En la plataforma, Eva (persona 1) entra al garaje con el horario de oficinas y Luis (persona 2,
+        // aún sin usuario en TESA) al archivo siempre (-2). Puertas y Eva ya se migraron antes.
+        const string DatosQualeTo = CalendarioOficinas + @"
+            INSERT INTO PAC_Persona (ID, Nombre, Apellido1) VALUES (1, 'Eva', 'Ruiz'), (2, 'Luis', 'Perez');
+            INSERT INTO TRA_Trabajador (ID) VALUES (1), (2);
+            INSERT INTO REC_Recurso (ID, IDTipoRecurso, IDTipoEstadoRecurso, NSerie, Nombre, Descripcion) VALUES
+                (1, 1, 1, '7', 'Garaje', 'Garaje'), (2, 1, 1, '8', 'Archivo', 'Archivo');
+            INSERT INTO MIG_Migracion (Tabla, Objeto, IDQualeto, Migrado) VALUES
+                ('TESA_Puerta', '7', 1, true), ('TESA_Puerta', '8', 2, true), ('TESA_Trabajador', '3', 1, true);
+            INSERT INTO ACC_Perfil (ID, Nombre, IDCalendario) VALUES (1, 'Garaje', null), (2, 'Archivo', -2);
+            INSERT INTO ACC_Perfil_Recurso (IDPerfil, IDRecurso, IDCalendario) VALUES (1, 1, 1), (2, 2, null);
+            INSERT INTO ACC_Persona (IDPersona, IDPerfil) VALUES (1, 1), (2, 2);";
+
+        [Fact]
+        public void ProcesoMigracion_HorarioYPlanesDeCierre_SeEnvianSeCorrigenYSeRetiran_YUnaSegundaPasadaNoEnviaNada()
+        {
+            using (var entorno = new Entorno(DatosTESA))
+            {
+                Entorno.Ejecutar(DatosQualeTo);
+
+                entorno.Migrador.ProcesoMigracion(false);
 
                 var horario = HorariosTESA(entorno).Single(h => h.id == 2);
                 Assert.Equal("Oficinas_2", horario.name);
@@ -50,16 +58,38 @@ namespace Servicio_Tesa.Tests
                 Assert.Equal(("0800", "1500"), (franja.timeStart, franja.timeEnd));
                 Assert.True(franja.days.monday && franja.days.tuesday && franja.days.wednesday && franja.days.thursday && franja.days.friday);
                 Assert.False(franja.days.saturday || franja.days.sunday);
-                var plan = Assert.Single(PlanesTESA(entorno));
-                Assert.Equal((3, 7, true, 2), (plan.userId, plan.doorId, plan.canOpen, plan.timezoneCode));
+                Assert.Equal(new[] { "3|7|True|2", "4|8|True|15" }, Planes(entorno));
 
                 entorno.Log.Clear();
-                Paso5(entorno);
+                entorno.Migrador.ProcesoMigracion(false);
 
                 Assert.Equal(2, HorariosTESA(entorno).Single(h => h.name == "Oficinas_2").id);
+                Assert.Equal(new[] { "3|7|True|2", "4|8|True|15" }, Planes(entorno));
                 Assert.Contains("0 Calendarios de Accesos guardados en TESA.", entorno.Log);
                 Assert.Contains("0 Calendarios de Accesos actualizados en TESA.", entorno.Log);
                 Assert.Contains("0 Calendarios de Accesos eliminados en TESA.", entorno.Log);
+            }
+        }
+
+        [Fact]
+        public void ProcesoExportacionIndividual_SoloEsasPersonas_ForzarReenvia_YSiUnPasoFallaDevuelveFalse()
+        {
+            using (var entorno = new Entorno(DatosTESA))
+            {
+                Entorno.Ejecutar(DatosQualeTo);
+                var idsTESA = new List<int> { 3 };
+                var idsQualeTo = new List<int> { 1 };
+
+                Assert.True(entorno.Migrador.ProcesoExportacionIndividual(idsTESA, idsQualeTo, false, false));
+                Assert.Equal(new[] { "3|7|True|2" }, Planes(entorno));
+
+                entorno.Log.Clear();
+                Assert.True(entorno.Migrador.ProcesoExportacionIndividual(idsTESA, idsQualeTo, false, true));
+                Assert.Contains("1 Calendarios de Accesos actualizados en TESA.", entorno.Log);
+
+                entorno.Dispose();
+                Assert.False(entorno.Migrador.ProcesoExportacionIndividual(idsTESA, idsQualeTo, false, false));
+                Assert.Contains("*** " + Properties.Resources.Servicio_Tesa_ERRORPROCESODEEXPORTACIONINDIVIDUAL + " ***", entorno.Log);
             }
         }
 
@@ -111,23 +141,6 @@ namespace Servicio_Tesa.Tests
             }
         }
 
-        /// <summary>El paso 5 de ProcesoMigracion, en su orden.</summary>
-        static void Paso5(Entorno entorno)
-        {
-            var usuariosTESA = new UsersWebService.UsersWebService { Url = MigradorTESAWS.CadenaConexionWS + "UsersWebService" }
-                .usersGetAll("admin", "admin").userData.ToList();
-            Llamar(entorno, "EliminarHorariosSemanalesQualeTo", false);
-            var horarios = Llamar(entorno, "LeerHorariosSemanalesQualeTo");
-            Llamar(entorno, "ValidarYGuardarHorariosSemanalesQualeTo", horarios, false);
-            var calendariosTESA = Llamar(entorno, "LeerCalendariosTESAWS", new object[] { null });
-            var calendarios = Llamar(entorno, "LeerCalendariosQualeTo", null, calendariosTESA, usuariosTESA, false);
-            Llamar(entorno, "ValidarYGuardarCalendariosQualeTo", calendarios, calendariosTESA, false);
-            Llamar(entorno, "EliminarCalendariosTESAWS", calendariosTESA, false);
-        }
-
-        static object Llamar(Entorno entorno, string metodo, params object[] parametros) =>
-            typeof(MigradorTESAWS).GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entorno.Migrador, parametros);
-
         /// <summary>El horario semanal de un calendario como lo prepara LeerHorariosSemanalesQualeTo.</summary>
         static MigradorTESAWS.ObjetoMigrableHorarioSemanal Planificar(int idCalendario)
         {
@@ -144,12 +157,13 @@ namespace Servicio_Tesa.Tests
             horario.HorarioSemanalPlaneado.Where(d => d.Value).Select(d => d.Key.FechaDia.DayOfWeek).OrderBy(d => d).ToArray();
 
         static LockingPlanWebService.LockingPlanWebService Servicio(Entorno entorno) =>
-            new LockingPlanWebService.LockingPlanWebService { Url = MigradorTESAWS.CadenaConexionWS + "LockingPlanWebService" };
+            new LockingPlanWebService.LockingPlanWebService { Url = $"https://localhost:{entorno.Puerto}/TesaSmartairPlatform/LockingPlanWebService" };
 
         static timetableInfo[] HorariosTESA(Entorno entorno) =>
             Servicio(entorno).timetableGet("admin", "admin", null).timetableData ?? new timetableInfo[0];
 
-        static lockingPlanInfo[] PlanesTESA(Entorno entorno) =>
-            Servicio(entorno).lockingPlanGet("admin", "admin", null, null).lockingPlanData ?? new lockingPlanInfo[0];
+        static string[] Planes(Entorno entorno) =>
+            (Servicio(entorno).lockingPlanGet("admin", "admin", null, null).lockingPlanData ?? new lockingPlanInfo[0])
+                .Select(p => $"{p.userId}|{p.doorId}|{p.canOpen}|{p.timezoneCode}").OrderBy(p => p).ToArray();
     }
 }
