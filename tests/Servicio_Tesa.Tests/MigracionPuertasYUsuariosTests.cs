@@ -26,12 +26,9 @@ namespace Servicio_Tesa.Tests
             INSERT INTO MIG_Migracion (Tabla, Objeto, IDQualeto, Migrado) VALUES
                 ('TESA_Puerta', '1', 11, true), ('TESA_Puerta', '9', 12, true), ('TESA_Trabajador', '4', 2, true), ('TESA_Trabajador', '6', 3, true);";
 
-        // Hasta que se completen las aperturas (issue 5) y los calendarios (issue 6),
-        // ProcesoMigracion para en el paso 4, después de las puertas y los usuarios.
         static void Migrar(Entorno entorno, bool modoPrueba)
         {
-            var ex = Record.Exception(() => entorno.Migrador.ProcesoMigracion(modoPrueba));
-            Assert.True(ex == null || ex is NotImplementedException, ex?.ToString());
+            entorno.Migrador.ProcesoMigracion(modoPrueba);
         }
 
         static string Estado(Entorno entorno)
