@@ -550,6 +550,7 @@ namespace Servicio_Tesa.Clases
 
                 // Guardamos los campos personalizados.
                 this.ActualizarCamposPersonalizados(IDUsuarioNuevo, true);
+                this.AsociarUsuarioGrupoTESA();
 
                 return IDUsuarioNuevo;
             }
@@ -564,6 +565,7 @@ namespace Servicio_Tesa.Clases
                 {
                     // Guardamos los campos personalizados.
                     this.ActualizarCamposPersonalizados(IDUsuarioActualizado.Value, false);
+                    this.AsociarUsuarioGrupoTESA();
                 }
 
                 return IDUsuarioActualizado;

@@ -510,79 +510,81 @@ namespace Servicio_Tesa.Clases
         {
             try
             {
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoGrupoTESA)) == null)
+                // Each field found or created leaves its column name in its NombreCampoPersonalizado...
+                // property, which is what ActualizarCamposPersonalizados writes to.
+                if ((NombreCampoPersonalizadoGrupoTESA = BuscarCampoPersonalizado(CampoPersonalizadoGrupoTESA)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoGrupoTESA);
+                    if (!modoPrueba) NombreCampoPersonalizadoGrupoTESA = CrearCampoPersonalizado(CampoPersonalizadoGrupoTESA).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoPINTESA)) == null)
+                if ((NombreCampoPersonalizadoPINTESA = BuscarCampoPersonalizado(CampoPersonalizadoPINTESA)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoPINTESA);
+                    if (!modoPrueba) NombreCampoPersonalizadoPINTESA = CrearCampoPersonalizado(CampoPersonalizadoPINTESA).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoData1)) == null)
+                if ((NombreCampoPersonalizadoData1 = BuscarCampoPersonalizado(CampoPersonalizadoData1)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoData1);
+                    if (!modoPrueba) NombreCampoPersonalizadoData1 = CrearCampoPersonalizado(CampoPersonalizadoData1).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoData2)) == null)
+                if ((NombreCampoPersonalizadoData2 = BuscarCampoPersonalizado(CampoPersonalizadoData2)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoData2);
+                    if (!modoPrueba) NombreCampoPersonalizadoData2 = CrearCampoPersonalizado(CampoPersonalizadoData2).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoData3)) == null)
+                if ((NombreCampoPersonalizadoData3 = BuscarCampoPersonalizado(CampoPersonalizadoData3)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoData3);
+                    if (!modoPrueba) NombreCampoPersonalizadoData3 = CrearCampoPersonalizado(CampoPersonalizadoData3).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoData4)) == null)
+                if ((NombreCampoPersonalizadoData4 = BuscarCampoPersonalizado(CampoPersonalizadoData4)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoData4);
+                    if (!modoPrueba) NombreCampoPersonalizadoData4 = CrearCampoPersonalizado(CampoPersonalizadoData4).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoPuedeAbrirPuertasBloqueadas)) == null)
+                if ((NombreCampoPersonalizadoPuedeAbrirPuertasBloqueadas = BuscarCampoPersonalizado(CampoPersonalizadoPuedeAbrirPuertasBloqueadas)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoPuedeAbrirPuertasBloqueadas);
+                    if (!modoPrueba) NombreCampoPersonalizadoPuedeAbrirPuertasBloqueadas = CrearCampoPersonalizado(CampoPersonalizadoPuedeAbrirPuertasBloqueadas).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoDiscapacitado)) == null)
+                if ((NombreCampoPersonalizadoDiscapacitado = BuscarCampoPersonalizado(CampoPersonalizadoDiscapacitado)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoDiscapacitado);
+                    if (!modoPrueba) NombreCampoPersonalizadoDiscapacitado = CrearCampoPersonalizado(CampoPersonalizadoDiscapacitado).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoRegistraAperturasEnLaTarjeta)) == null)
+                if ((NombreCampoPersonalizadoRegistraAperturasEnLaTarjeta = BuscarCampoPersonalizado(CampoPersonalizadoRegistraAperturasEnLaTarjeta)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoRegistraAperturasEnLaTarjeta);
+                    if (!modoPrueba) NombreCampoPersonalizadoRegistraAperturasEnLaTarjeta = CrearCampoPersonalizado(CampoPersonalizadoRegistraAperturasEnLaTarjeta).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoNoAbreSiNoPuedeGuardarMasAperturas)) == null)
+                if ((NombreCampoPersonalizadoNoAbreSiNoPuedeGuardarMasAperturas = BuscarCampoPersonalizado(CampoPersonalizadoNoAbreSiNoPuedeGuardarMasAperturas)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoNoAbreSiNoPuedeGuardarMasAperturas);
+                    if (!modoPrueba) NombreCampoPersonalizadoNoAbreSiNoPuedeGuardarMasAperturas = CrearCampoPersonalizado(CampoPersonalizadoNoAbreSiNoPuedeGuardarMasAperturas).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoModificaSuPropioPlanDeCierre)) == null)
+                if ((NombreCampoPersonalizadoModificaSuPropioPlanDeCierre = BuscarCampoPersonalizado(CampoPersonalizadoModificaSuPropioPlanDeCierre)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoModificaSuPropioPlanDeCierre);
+                    if (!modoPrueba) NombreCampoPersonalizadoModificaSuPropioPlanDeCierre = CrearCampoPersonalizado(CampoPersonalizadoModificaSuPropioPlanDeCierre).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCada)) == null)
+                if ((NombreCampoPersonalizadoActualizarTarjetasCada = BuscarCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCada)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCada);
+                    if (!modoPrueba) NombreCampoPersonalizadoActualizarTarjetasCada = CrearCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCada).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCadaIntervalo)) == null)
+                if ((NombreCampoPersonalizadoActualizarTarjetasCadaIntervalo = BuscarCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCadaIntervalo)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCadaIntervalo);
+                    if (!modoPrueba) NombreCampoPersonalizadoActualizarTarjetasCadaIntervalo = CrearCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCadaIntervalo).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCadaUnidades)) == null)
+                if ((NombreCampoPersonalizadoActualizarTarjetasCadaUnidades = BuscarCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCadaUnidades)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCadaUnidades);
+                    if (!modoPrueba) NombreCampoPersonalizadoActualizarTarjetasCadaUnidades = CrearCampoPersonalizado(CampoPersonalizadoActualizarTarjetasCadaUnidades).NombreCampo;
                 }
 
-                if ((BuscarCampoPersonalizado(CampoPersonalizadoIdExternoOriginal)) == null)
+                if ((NombreCampoPersonalizadoIdExternoOriginal = BuscarCampoPersonalizado(CampoPersonalizadoIdExternoOriginal)?.NombreCampo) == null)
                 {
-                    if (!modoPrueba) CrearCampoPersonalizado(CampoPersonalizadoIdExternoOriginal);
+                    if (!modoPrueba) NombreCampoPersonalizadoIdExternoOriginal = CrearCampoPersonalizado(CampoPersonalizadoIdExternoOriginal).NombreCampo;
                 }
 
                 return true;

@@ -1,7 +1,9 @@
 // Sustituto de Servicio_Migracion.Migrador.ObjetoMigrableTrabajador: migra a la plataforma un
 // trabajador (ObjetoAMigrar es una PAC_Persona) y su usuario. Las tablas de migración guardan el
-// trabajador (TablaMigracion) y el usuario (TablaMigracionUsuario) con la clave IDUsuario.
+// trabajador (TablaMigracion, IDQualeto = la persona) y el usuario (TablaMigracionUsuario,
+// IDQualeto = el PGT_Usuario) con la clave IDUsuario.
 using System;
+using System.Linq;
 using BD;
 
 namespace Servicio_Migracion.Migrador
@@ -26,19 +28,53 @@ namespace Servicio_Migracion.Migrador
         public override object IDObjetoAMigrar => IDUsuario;
 
         /// <summary>
-        /// Da de alta la persona, el trabajador y su usuario; devuelve el ID de la persona.
+        /// Da de alta la persona, el trabajador y su usuario, con sus filas de migración; devuelve
+        /// el ID de la persona.
         /// </summary>
         public virtual int InsertarObjetoEnDestino()
         {
-            throw new NotImplementedException("Issue 7: alta del trabajador en la plataforma");
+            Validar();
+            GuardarComoObjetoDestino();
+            var persona = (PAC_Persona)ObjetoDestino;
+            ContextoBD.PAC_Personas.InsertOnSubmit(persona);
+            ContextoBD.SubmitChanges();
+
+            var usuario = new PGT_Usuario { IDPersona = persona.ID, Login = persona.Nombre };
+            ContextoBD.TRA_Trabajadors.InsertOnSubmit(new TRA_Trabajador { ID = persona.ID });
+            ContextoBD.PGT_Usuarios.InsertOnSubmit(usuario);
+            ContextoBD.SubmitChanges();
+
+            string objeto = IDObjetoAMigrar.ToString();
+            ContextoBD.MIG_Migracions.InsertOnSubmit(new MIG_Migracion { IDQualeto = persona.ID, Objeto = objeto, Tabla = TablaMigracion, Migrado = true });
+            ContextoBD.MIG_Migracions.InsertOnSubmit(new MIG_Migracion { IDQualeto = usuario.ID, Objeto = objeto, Tabla = TablaMigracionUsuario, Migrado = true });
+            ContextoBD.SubmitChanges();
+            return persona.ID;
         }
 
         /// <summary>
-        /// Actualiza la persona id; devuelve su ID, o null si no existe.
+        /// Actualiza el nombre, el documento y el PIN de la persona id y marca como migradas sus
+        /// filas de migración; devuelve su ID, o null si no existe.
         /// </summary>
         public virtual int? ActualizarObjetoEnDestino(int id)
         {
-            throw new NotImplementedException("Issue 7: actualización del trabajador en la plataforma");
+            PAC_Persona persona = ContextoBD.PAC_Personas.FirstOrDefault(p => p.ID == id);
+            if (persona == null)
+                return null;
+            Validar();
+            GuardarComoObjetoDestino();
+            var origen = (PAC_Persona)ObjetoDestino;
+            persona.Nombre = origen.Nombre;
+            persona.Apellido1 = origen.Apellido1;
+            persona.Apellido2 = origen.Apellido2;
+            persona.NIF = origen.NIF;
+            if (MigrarPINTrabajador)
+                persona.PIN = origen.PIN;
+
+            string objeto = IDObjetoAMigrar.ToString(), tabla = TablaMigracion, tablaUsuario = TablaMigracionUsuario;
+            foreach (MIG_Migracion m in ContextoBD.MIG_Migracions.Where(m => (m.Tabla == tabla || m.Tabla == tablaUsuario) && m.Objeto == objeto).ToList())
+                m.Migrado = true;
+            ContextoBD.SubmitChanges();
+            return id;
         }
 
         public override int? ModificarObjetoEnDestino(int id)
