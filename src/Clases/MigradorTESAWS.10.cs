@@ -77,7 +77,7 @@ namespace Servicio_Tesa.Clases
         /// </summary>
         private void ValidarYGuardarHorariosSemanalesQualeTo(List<ObjetoMigrable> horarios, bool modoPrueba)
         {
-            List<int> idsTESA = LeerIDsHorariosSemanalesTESAWS();
+            List<int> idsTESA = LeerHorariosTESAWS().Select(t => t.id).ToList();
             HashSet<int> idsAsignados = new HashSet<int>();
             int numHorariosFijos = 0;
             int numHorariosGuardados = 0;
@@ -113,9 +113,9 @@ namespace Servicio_Tesa.Clases
         }
 
         /// <summary>
-        /// Los ids de los horarios (timetables) que hay en TESA.
+        /// Los horarios (timetables) que hay en TESA.
         /// </summary>
-        private List<int> LeerIDsHorariosSemanalesTESAWS()
+        private List<timetableInfo> LeerHorariosTESAWS()
         {
             if (_Autenticated)
             {
@@ -128,7 +128,7 @@ namespace Servicio_Tesa.Clases
                         var op = tesa.timetableGet(NombreAccesoWS, PasswordAccesoWS, null);
                         if (op.type != LockingPlanWebService.resultType.OK)
                             throw new Exception("***** ERROR EN LA CONEXIÓN CON EL WEB SERVICE DE TESA *****");
-                        return (op.timetableData ?? new timetableInfo[0]).Select(t => t.id).ToList();
+                        return (op.timetableData ?? new timetableInfo[0]).ToList();
                     }
                 }
                 catch (Exception ex)

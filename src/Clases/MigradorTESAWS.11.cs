@@ -21,57 +21,33 @@ namespace Servicio_Tesa.Clases
         private List<ObjetoMigrable> LeerUsuariosGruposYTarjetasTESAWSSincronizacion()
         {
             List<ObjetoMigrable> usuariosYTarjetas = new List<ObjetoMigrable>();
-            if (_Autenticated)
+            foreach (userInfo usuario in LeerUsuariosTESAWS())
             {
-                try
+                usuariosYTarjetas.Add(new ObjetoMigrableUsuarioTESA
                 {
-                    EvitarErrorSSL();
-                    using (var tesa = new UsersWebService.UsersWebService())
-                    {
-                        tesa.Url = $"{CadenaConexionWS}UsersWebService";
-                        var op = tesa.usersGetAll(NombreAccesoWS, PasswordAccesoWS);
-                        if (op.type != UsersWebService.operationResultType.OK)
-                            throw new Exception("***** ERROR EN LA CONEXIÓN CON EL WEB SERVICE DE TESA *****");
+                    ObjetoAMigrar = new PAC_Persona { Nombre = usuario.userName, IDTipoDocumento = 1, PIN = usuario.pin },
+                    ContextoBD = _DC,
+                    IDUsuario = usuario.userId,
+                    IdentificadorGrupo = usuario.groupName,
+                    IDExternoOriginal = usuario.externalId,
+                    CampoGrupoTESA = usuario.groupName,
+                    CampoPINTESA = usuario.pin,
+                    CampoData1 = usuario.data1,
+                    CampoData2 = usuario.data2,
+                    CampoData3 = usuario.data3,
+                    CampoData4 = usuario.data4,
+                    CampoPuedeAbrirPuertasBloqueadas = usuario.canOpenBlocked,
+                    CampoDiscapacitado = usuario.disabledPerson,
+                    CampoRegistraAperturasEnLaTarjeta = usuario.registerOpeningsOnCard,
+                    CampoNoAbreSiNoPuedeGuardarMasAperturas = usuario.noOpenIfMemoryFull,
+                    CampoModificaSuPropioPlanDeCierre = usuario.canModifyOwnLockingPlan,
+                    CampoActualizarTarjetasCada = usuario.updateCardPeriodically,
+                    CampoActualizarActualizarTarjetasCadaUnidades = usuario.updateCardUnits
+                });
 
-                        foreach (userInfo usuario in op.userData ?? new userInfo[0])
-                        {
-                            usuariosYTarjetas.Add(new ObjetoMigrableUsuarioTESA
-                            {
-                                ObjetoAMigrar = new PAC_Persona { Nombre = usuario.userName, IDTipoDocumento = 1, PIN = usuario.pin },
-                                ContextoBD = _DC,
-                                IDUsuario = usuario.userId,
-                                IdentificadorGrupo = usuario.groupName,
-                                IDExternoOriginal = usuario.externalId,
-                                CampoGrupoTESA = usuario.groupName,
-                                CampoPINTESA = usuario.pin,
-                                CampoData1 = usuario.data1,
-                                CampoData2 = usuario.data2,
-                                CampoData3 = usuario.data3,
-                                CampoData4 = usuario.data4,
-                                CampoPuedeAbrirPuertasBloqueadas = usuario.canOpenBlocked,
-                                CampoDiscapacitado = usuario.disabledPerson,
-                                CampoRegistraAperturasEnLaTarjeta = usuario.registerOpeningsOnCard,
-                                CampoNoAbreSiNoPuedeGuardarMasAperturas = usuario.noOpenIfMemoryFull,
-                                CampoModificaSuPropioPlanDeCierre = usuario.canModifyOwnLockingPlan,
-                                CampoActualizarTarjetasCada = usuario.updateCardPeriodically,
-                                CampoActualizarActualizarTarjetasCadaUnidades = usuario.updateCardUnits
-                            });
-
-                            // La tarjeta lleva el ID del usuario de TESA, con el que se encuentra su persona.
-                            if (!string.IsNullOrEmpty(usuario.cardId))
-                                usuariosYTarjetas.Add(ConstruirObjetoMigrableTarjetaMiFare(usuario.cardId, usuario.userId));
-                        }
-                    }
-                }
-                catch (Exception ex)
-                {
-                    _Autenticated = false;
-                    throw new Exception("Error leyendo los datos para sincronizar 'Usuarios' desde el Web Service de TESA", ex);
-                }
-            }
-            else
-            {
-                throw new Exception("No se ha establecido conexión con el Web Service de TESA");
+                // La tarjeta lleva el ID del usuario de TESA, con el que se encuentra su persona.
+                if (!string.IsNullOrEmpty(usuario.cardId))
+                    usuariosYTarjetas.Add(ConstruirObjetoMigrableTarjetaMiFare(usuario.cardId, usuario.userId));
             }
             EnviarEventoLog($"{usuariosYTarjetas.Count(u => u is ObjetoMigrableUsuarioTESA)} Usuarios y {usuariosYTarjetas.Count(t => t is ObjetoMigrableTarjetaMiFare)} Tarjetas MiFare para sincronizar leídos desde el Web Service de TESA.");
             return usuariosYTarjetas;
@@ -148,76 +124,52 @@ namespace Servicio_Tesa.Clases
         {
             List<ObjetoMigrable> horariosSemanales = new List<ObjetoMigrable>();
             List<ObjetoMigrable> tiposDias = new List<ObjetoMigrable>();
-            if (_Autenticated)
+            // 0 ("Never") y 15 ("Always") son horarios fijos de TESA, no calendarios: los
+            // perfiles de accesos pasan el 15 a -2 (horario abierto) y no leen el 0.
+            foreach (timetableInfo horario in LeerHorariosTESAWS().Where(h => h.id != 0 && h.id != 15))
             {
-                try
+                horariosSemanales.Add(new ObjetoMigrableCalendarioAccesos
                 {
-                    EvitarErrorSSL();
-                    using (var tesa = new LockingPlanWebService.LockingPlanWebService())
+                    IDCalendarioAccesosTESA = horario.id,
+                    ObjetoAMigrar = new PAC_Calendario { Nombre = horario.name, Descripcion = horario.name }
+                });
+
+                timeRangeWeekDays[] franjas = horario.timesAndDaysOption ?? new timeRangeWeekDays[0];
+                for (int indice = 0; indice < franjas.Length; indice++)
+                {
+                    weekDays dias = franjas[indice].days;
+                    if (!ObjetoMigrableTipoDia.ExisteTipoDia(dias, tiposDias))
                     {
-                        tesa.Url = $"{CadenaConexionWS}LockingPlanWebService";
-                        var op = tesa.timetableGet(NombreAccesoWS, PasswordAccesoWS, null);
-                        if (op.type != LockingPlanWebService.resultType.OK)
-                            throw new Exception("***** ERROR EN LA CONEXIÓN CON EL WEB SERVICE DE TESA *****");
-
-                        // 0 ("Never") y 15 ("Always") son horarios fijos de TESA, no calendarios: los
-                        // perfiles de accesos pasan el 15 a -2 (horario abierto) y no leen el 0.
-                        foreach (timetableInfo horario in (op.timetableData ?? new timetableInfo[0]).Where(h => h.id != 0 && h.id != 15))
+                        tiposDias.Add(new ObjetoMigrableTipoDia
                         {
-                            horariosSemanales.Add(new ObjetoMigrableCalendarioAccesos
+                            IDCalendarioAccesosTESA = horario.id,
+                            Indice = indice,
+                            ObjetoAMigrar = new PAC_TipoDia
                             {
-                                IDCalendarioAccesosTESA = horario.id,
-                                ObjetoAMigrar = new PAC_Calendario { Nombre = horario.name, Descripcion = horario.name }
-                            });
-
-                            timeRangeWeekDays[] franjas = horario.timesAndDaysOption ?? new timeRangeWeekDays[0];
-                            for (int indice = 0; indice < franjas.Length; indice++)
-                            {
-                                weekDays dias = franjas[indice].days;
-                                if (!ObjetoMigrableTipoDia.ExisteTipoDia(dias, tiposDias))
-                                {
-                                    tiposDias.Add(new ObjetoMigrableTipoDia
-                                    {
-                                        IDCalendarioAccesosTESA = horario.id,
-                                        Indice = indice,
-                                        ObjetoAMigrar = new PAC_TipoDia
-                                        {
-                                            Nombre = "TESA " + string.Concat(dias.monday ? "L" : "-", dias.tuesday ? "M" : "-", dias.wednesday ? "X" : "-",
-                                                dias.thursday ? "J" : "-", dias.friday ? "V" : "-", dias.saturday ? "S" : "-", dias.sunday ? "D" : "-"),
-                                            Lunes = dias.monday,
-                                            Martes = dias.tuesday,
-                                            Miercoles = dias.wednesday,
-                                            Jueves = dias.thursday,
-                                            Viernes = dias.friday,
-                                            Sabado = dias.saturday,
-                                            Domingo = dias.sunday
-                                        }
-                                    });
-                                }
-
-                                horariosSemanales.Add(new ObjetoMigrableReglaCalendario
-                                {
-                                    IDCalendarioAccesosTESA = horario.id,
-                                    Indice = indice,
-                                    TipoDia = dias,
-                                    HoraComienzo = franjas[indice].timeStart,
-                                    // "2400" (fin del día) no es una hora "HHmm": sin hora final la franja llega a las 24:00.
-                                    HoraFinal = franjas[indice].timeEnd == "2400" ? null : franjas[indice].timeEnd,
-                                    ObjetoAMigrar = new PAC_ReglaCalendario()
-                                });
+                                Nombre = "TESA " + string.Concat(dias.monday ? "L" : "-", dias.tuesday ? "M" : "-", dias.wednesday ? "X" : "-",
+                                    dias.thursday ? "J" : "-", dias.friday ? "V" : "-", dias.saturday ? "S" : "-", dias.sunday ? "D" : "-"),
+                                Lunes = dias.monday,
+                                Martes = dias.tuesday,
+                                Miercoles = dias.wednesday,
+                                Jueves = dias.thursday,
+                                Viernes = dias.friday,
+                                Sabado = dias.saturday,
+                                Domingo = dias.sunday
                             }
-                        }
+                        });
                     }
+
+                    horariosSemanales.Add(new ObjetoMigrableReglaCalendario
+                    {
+                        IDCalendarioAccesosTESA = horario.id,
+                        Indice = indice,
+                        TipoDia = dias,
+                        HoraComienzo = franjas[indice].timeStart,
+                        // "2400" (fin del día) no es una hora "HHmm": sin hora final la franja llega a las 24:00.
+                        HoraFinal = franjas[indice].timeEnd == "2400" ? null : franjas[indice].timeEnd,
+                        ObjetoAMigrar = new PAC_ReglaCalendario()
+                    });
                 }
-                catch (Exception ex)
-                {
-                    _Autenticated = false;
-                    throw new Exception("Error leyendo los datos para sincronizar 'Horarios Semanales' desde el Web Service de TESA", ex);
-                }
-            }
-            else
-            {
-                throw new Exception("No se ha establecido conexión con el Web Service de TESA");
             }
             horariosSemanales.AddRange(tiposDias);
             EnviarEventoLog($"{horariosSemanales.Count(h => h is ObjetoMigrableCalendarioAccesos)} Horarios Semanales para sincronizar leídos desde el Web Service de TESA.");
