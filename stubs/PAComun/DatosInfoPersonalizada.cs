@@ -3,7 +3,6 @@
 // NombreCampo de cada PAC_Configuracion_CamposExtra de la tabla, fila con el ID de la fila).
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using BD;
 
@@ -27,29 +26,16 @@ namespace PAComun
         /// </summary>
         public string TablaGestionada { get; set; }
 
-        /// <summary>
-        /// Valores leídos de la fila por nombre de columna (vacío si la fila aún no existe).
-        /// </summary>
-        public Dictionary<string, object> Valores { get; } = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-
         private string TablaCamposExtra => TablaGestionada + "_CamposExtra";
 
         /// <summary>
-        /// Lee las definiciones de los campos de la tabla y los valores de la fila id.
+        /// Lee las definiciones de los campos de la tabla; los cambios empiezan de cero.
         /// </summary>
         public void LeerDatosDeBD(int id)
         {
             _Campos = _DC.PAC_Configuracion_CamposExtras.Where(c => c.Tabla == TablaGestionada).ToList()
                 .ToDictionary(c => c.NombreCampo, StringComparer.OrdinalIgnoreCase);
             _Cambios.Clear();
-            Valores.Clear();
-
-            DataTable datos = _DC.EjecutarConsultaSQL($"SELECT * FROM {TablaCamposExtra} WHERE ID = {{0}}", id);
-            if (datos.Rows.Count > 0)
-            {
-                foreach (DataColumn columna in datos.Columns)
-                    Valores[columna.ColumnName] = datos.Rows[0][columna];
-            }
         }
 
         /// <summary>
@@ -84,8 +70,6 @@ namespace PAComun
             }
             _DC.ExecuteCommand($"UPDATE {TablaCamposExtra} SET {string.Join(", ", asignaciones)} WHERE ID = {{0}}", parametros.ToArray());
 
-            foreach (KeyValuePair<string, string> cambio in _Cambios)
-                Valores[cambio.Key] = cambio.Value;
             _Cambios.Clear();
         }
     }
