@@ -25,7 +25,12 @@ namespace Servicio_Tesa.Clases
             {
                 usuariosYTarjetas.Add(new ObjetoMigrableUsuarioTESA
                 {
-                    ObjetoAMigrar = new PAC_Persona { Nombre = usuario.userName, IDTipoDocumento = 1, PIN = usuario.pin },
+                    ObjetoAMigrar = new PAC_Persona
+                    {
+                        Nombre = usuario.userName, IDTipoDocumento = 1, PIN = usuario.pin,
+                        FechaAlta = usuario.dateActivationSpecified ? (DateTime?)usuario.dateActivation : null,
+                        FechaBaja = usuario.dateExpirationSpecified ? (DateTime?)usuario.dateExpiration : null
+                    },
                     ContextoBD = _DC,
                     IDUsuario = usuario.userId,
                     IdentificadorGrupo = usuario.groupName,

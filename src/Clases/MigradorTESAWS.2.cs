@@ -507,8 +507,6 @@ namespace Servicio_Tesa.Clases
 					var recursoOrigen = (BD.REC_Recurso)ObjetoAMigrar;
 					recurso.NSerie = recursoOrigen.NSerie;
 					recurso.Configuracion = recursoOrigen.Configuracion;
-					recurso.Nombre = recursoOrigen.Nombre;
-					recurso.Descripcion = recursoOrigen.Descripcion;
 				}
 				var migracion = _DC.MIG_Migracions.FirstOrDefault(m => m.Tabla == TablaMigracion && m.IDQualeto == id);
 				if (migracion != null)

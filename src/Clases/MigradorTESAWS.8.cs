@@ -75,26 +75,8 @@ namespace Servicio_Tesa.Clases
 
         private void ValidarYGuardarPuertasTESAWS(List<ObjetoMigrable> puertas, bool modoPrueba)
         {
-            int numPuertasGuardadas = 0;
-            int numPuertasActualizadas = 0;
-            foreach (ObjetoMigrablePuerta puerta in puertas)
-            {
-                var idPuerta = puerta.ExisteObjetoEnDestino();
-                if (idPuerta != null)
-                {
-                    if (!modoPrueba)
-                        puerta.ModificarObjetoEnDestino(idPuerta.Value);
-                    numPuertasActualizadas++;
-                }
-                else
-                {
-                    if (!modoPrueba)
-                        puerta.NuevoObjetoEnDestino();
-                    numPuertasGuardadas++;
-                }
-            }
-            EnviarEventoLog($"{numPuertasGuardadas} Puertas guardadas en la BBDD de Qualeto.");
-            EnviarEventoLog($"{numPuertasActualizadas} Puertas actualizadas en la BBDD de Qualeto.");
+            ValidarYGuardarObjetosTESAWS(puertas, p => ((ObjetoMigrablePuerta)p).ExisteObjetoEnDestino(),
+                "Puertas guardadas", "Puertas actualizadas", modoPrueba);
         }
 
         /// <summary>

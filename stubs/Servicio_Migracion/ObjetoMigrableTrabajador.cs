@@ -52,7 +52,7 @@ namespace Servicio_Migracion.Migrador
         }
 
         /// <summary>
-        /// Actualiza el nombre, el documento y el PIN de la persona id y marca como migradas sus
+        /// Actualiza el nombre, el documento, las fechas de alta y baja y el PIN de la persona id y marca como migradas sus
         /// filas de migración; devuelve su ID, o null si no existe.
         /// </summary>
         public virtual int? ActualizarObjetoEnDestino(int id)
@@ -67,6 +67,8 @@ namespace Servicio_Migracion.Migrador
             persona.Apellido1 = origen.Apellido1;
             persona.Apellido2 = origen.Apellido2;
             persona.NIF = origen.NIF;
+            persona.FechaAlta = origen.FechaAlta;
+            persona.FechaBaja = origen.FechaBaja;
             if (MigrarPINTrabajador)
                 persona.PIN = origen.PIN;
 

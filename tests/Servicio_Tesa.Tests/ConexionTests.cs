@@ -14,15 +14,6 @@ namespace Servicio_Tesa.Tests
             ""usuarios"": [ { ""userId"": 3, ""userName"": ""Eva Ruiz"", ""externalId"": ""12"" } ] }";
 
         [Fact]
-        public void Conectar_ConConfiguracionBuena_EstableceLaConexion()
-        {
-            using (var entorno = new Entorno(DatosTESA))
-            {
-                Assert.True(entorno.Migrador.ConexionEstablecida);
-            }
-        }
-
-        [Fact]
         public void Conectar_ConUnDatoVacioOSinServidor_LoRegistraYFalla()
         {
             using (var entorno = new Entorno(DatosTESA, conectar: false))

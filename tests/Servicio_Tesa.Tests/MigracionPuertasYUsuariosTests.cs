@@ -7,11 +7,11 @@ namespace Servicio_Tesa.Tests
 {
     public class MigracionPuertasYUsuariosTests
     {
-        // En TESA: la puerta 1 se ha renombrado, la 2 es nueva y la 9 (migrada antes) ya no está.
+        // En TESA: la puerta 1 ya está migrada, la 2 es nueva y la 9 (migrada antes) ya no está.
         // El usuario 4 es Luis (persona 2), con su nombre de antes; el 6 es Eva (persona 3), que ya
         // no es trabajadora; el 5 no lo creó la migración.
         const string DatosTESA = @"{ ""operadores"": [ { ""nombre"": ""admin"", ""password"": ""admin"" } ],
-            ""puertas"": [ { ""doorId"": 1, ""doorName"": ""Entrada"" }, { ""doorId"": 2, ""doorName"": ""Almacen"" } ],
+            ""puertas"": [ { ""doorId"": 1, ""doorName"": ""Entrada vieja"" }, { ""doorId"": 2, ""doorName"": ""Almacen"" } ],
             ""usuarios"": [ { ""userId"": 4, ""userName"": ""Luis Perez"", ""externalId"": ""2"" },
                             { ""userId"": 5, ""userName"": ""Visita"", ""externalId"": ""V1"" },
                             { ""userId"": 6, ""userName"": ""Eva Ruiz"", ""externalId"": ""3"" } ] }";
@@ -56,7 +56,7 @@ namespace Servicio_Tesa.Tests
                 string esperado = string.Join("\n",
                     "1|1|2|Almacen|Almacen",
                     "10|2|E803|Tarjeta de Ana|",
-                    "11|1|1|Entrada|Entrada",
+                    "11|1|1|Entrada vieja|",
                     "TESA_Puerta|1|11",
                     "TESA_Puerta|2|1",
                     "TESA_Trabajador|4|2",

@@ -65,6 +65,25 @@ namespace Servicio_Tesa.Tests
         }
 
         [Fact]
+        public void SincronizacionInicialYMigracion_DejanEnTESALasFechasDeValidezDelUsuario()
+        {
+            using (var entorno = new Entorno(DatosTESA))
+            {
+                Assert.True(entorno.Migrador.ComprobarTablasCamposPersonalizados(false));
+                Assert.True(entorno.Migrador.SincronizacionInicial(false));
+                entorno.Migrador.ProcesoMigracion(false);
+
+                MigradorTESAWS.EvitarErrorSSL();
+                using (var tesa = new UsersWebService.UsersWebService { Url = $"https://localhost:{entorno.Puerto}/TesaSmartairPlatform/UsersWebService" })
+                {
+                    var eva = Assert.Single(tesa.usersGetAll("admin", "admin").userData);
+                    Assert.Equal(new object[] { true, new DateTime(2024, 1, 1), true, new DateTime(2030, 12, 31) },
+                        new object[] { eva.dateActivationSpecified, eva.dateActivation, eva.dateExpirationSpecified, eva.dateExpiration });
+                }
+            }
+        }
+
+        [Fact]
         public void SincronizacionInicial_EnModoPruebaCuentaPeroNoEscribe()
         {
             using (var entorno = new Entorno(DatosTESA))
@@ -81,11 +100,14 @@ namespace Servicio_Tesa.Tests
         [Fact]
         public void SincronizacionInicial_SiFallaUnPasoDevuelveFalseYRegistraElError()
         {
-            // Una hora que no es "HHmm" hace fallar el paso de los horarios.
+            // Una hora que no es "HHmm" hace fallar el paso de los horarios: la usuaria y el calendario
+            // ya se guardaron, las franjas del horario no.
             using (var entorno = new Entorno(DatosTESA.Replace("\"0800\"", "\"8:00\"")))
             {
                 Assert.False(entorno.Migrador.SincronizacionInicial(false));
                 Assert.Contains("*** " + Resources.Servicio_Tesa_ERRORPROCESODESINCRONIZACIONINICIAL + " ***", entorno.Log);
+                Assert.Equal(new object[] { 1L, 1L, 0L }, Entorno.Consulta(
+                    "SELECT (SELECT count(*) FROM pac_persona), (SELECT count(*) FROM pac_calendario), (SELECT count(*) FROM pac_horarioreglacalendario)")[0]);
             }
         }
     }
