@@ -206,10 +206,10 @@ namespace Servicio_Tesa.Clases
 
         /// <summary>
         /// Modifica en destino cada objeto que existeEnDestino encuentra y crea los demás (en modo
-        /// prueba solo los cuenta) y envía al log las dos cuentas.
+        /// prueba solo los cuenta) y envía al log las dos cuentas, con el destino donde se guardan.
         /// </summary>
         private void ValidarYGuardarObjetosTESAWS(List<ObjetoMigrable> objetos, Func<ObjetoMigrable, int?> existeEnDestino,
-            string textoGuardados, string textoActualizados, bool modoPrueba)
+            string textoGuardados, string textoActualizados, bool modoPrueba, string destino = "la BBDD de Qualeto")
         {
             int numGuardados = 0;
             int numActualizados = 0;
@@ -229,8 +229,8 @@ namespace Servicio_Tesa.Clases
                     numGuardados++;
                 }
             }
-            EnviarEventoLog($"{numGuardados} {textoGuardados} en la BBDD de Qualeto.");
-            EnviarEventoLog($"{numActualizados} {textoActualizados} en la BBDD de Qualeto.");
+            EnviarEventoLog($"{numGuardados} {textoGuardados} en {destino}.");
+            EnviarEventoLog($"{numActualizados} {textoActualizados} en {destino}.");
         }
     }
 }

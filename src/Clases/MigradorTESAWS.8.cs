@@ -203,26 +203,8 @@ namespace Servicio_Tesa.Clases
 
         private void ValidarYGuardarUsuariosQualeTo(List<ObjetoMigrable> usuarios, List<userInfo> usuariosTESA, bool modoPrueba)
         {
-            int numUsuariosGuardados = 0;
-            int numUsuariosActualizados = 0;
-            foreach (ObjetoMigrableUsuario usuario in usuarios)
-            {
-                var idUsuarioTESA = usuario.ExisteObjetoEnDestino(usuariosTESA);
-                if (idUsuarioTESA != null)
-                {
-                    if (!modoPrueba)
-                        usuario.ModificarObjetoEnDestino(idUsuarioTESA.Value);
-                    numUsuariosActualizados++;
-                }
-                else
-                {
-                    if (!modoPrueba)
-                        usuario.NuevoObjetoEnDestino();
-                    numUsuariosGuardados++;
-                }
-            }
-            EnviarEventoLog($"{numUsuariosGuardados} Usuarios guardados en el Web Service de TESA.");
-            EnviarEventoLog($"{numUsuariosActualizados} Usuarios actualizados en el Web Service de TESA.");
+            ValidarYGuardarObjetosTESAWS(usuarios, u => ((ObjetoMigrableUsuario)u).ExisteObjetoEnDestino(usuariosTESA),
+                "Usuarios guardados", "Usuarios actualizados", modoPrueba, "el Web Service de TESA");
         }
 
         /// <summary>
