@@ -134,13 +134,13 @@ namespace Servicio_Tesa.Clases
 										Temporal = null,
 										IDCreadorPerfil = null
 									};
-									var dateActivation = usuario.dateActivationSpecified ? (DateTime?)usuario.dateActivation : null;
-									var dateExpiration = usuario.dateExpirationSpecified ? (DateTime?)usuario.dateExpiration : null;
+									var dateActivation = usuario != null && usuario.dateActivationSpecified ? (DateTime?)usuario.dateActivation : null;
+									var dateExpiration = usuario != null && usuario.dateExpirationSpecified ? (DateTime?)usuario.dateExpiration : null;
 									var perfilAccesos = new ObjetoMigrablePerfilAccesos()
 									{
 										IDPerfilAccesos = calendariosAccesosDesdeSincronizacion.Count() + 1,
 										DatosTESAPerfilQualeto = new DatosTESAPerfilQualeto(usuarioHorariosPuertasAcceso),
-										UsuariosPerfilAccesos = new List<HorarioPerfilAcceso>() { new HorarioPerfilAcceso(usuario.userId, dateActivation, dateExpiration) },
+										UsuariosPerfilAccesos = usuario == null ? new List<HorarioPerfilAcceso>() : new List<HorarioPerfilAcceso>() { new HorarioPerfilAcceso(usuario.userId, dateActivation, dateExpiration) },
 										ObjetoAMigrar = nuevoPerfilAccesos
 									};
 									calendariosAccesosDesdeSincronizacion.Add(perfilAccesos);
@@ -246,8 +246,10 @@ namespace Servicio_Tesa.Clases
 						var estadoAcceso = ObjetoMigrableApertura.DeterminarTipoEstadoAcceso((eventType)apertura.TipoEvento);
 						EventoApertura?.Invoke(apertura.IDPuertaQualeTo.Value, apertura.IDUsuarioQualeto.Value, apertura.FechaEvento, (int)estadoAcceso);
 					}
-					catch (Exception)
-					{ }
+					catch (Exception ex)
+					{
+						EnviarEventoLog($"Error enviando el evento de la apertura del {apertura.FechaEvento} en la puerta con ID '{apertura.IDPuertaQualeTo}'. {ex.Message}");
+					}
 				}
 				else if (apertura.IDPuertaQualeTo.HasValue && !apertura.IDUsuarioQualeto.HasValue && ObjetoMigrableApertura.EsTipoAperturaInterna((eventType)apertura.TipoEvento))
 					EventoAlarmaApertura?.Invoke(apertura.IDPuertaQualeTo, apertura.FechaEvento);
@@ -344,7 +346,7 @@ namespace Servicio_Tesa.Clases
 		{
 			ServicePointManager.ServerCertificateValidationCallback =
 				(RemoteCertificateValidationCallback)((s, certificate, chain, sslPolicyErrors) =>
-				  sslPolicyErrors == SslPolicyErrors.None || (sslPolicyErrors == (SslPolicyErrors.RemoteCertificateChainErrors | SslPolicyErrors.RemoteCertificateNameMismatch)));
+				  sslPolicyErrors == SslPolicyErrors.None);
 		}
 		#endregion
 
@@ -365,6 +367,7 @@ namespace Servicio_Tesa.Clases
 				catch (Exception ex)
 				{
 					PGLog.LogInfo(string.Format(string.Format("***Error**** en el proceso de validación de los permisos de acceso de un empleado de contratas. Error al comprobar que está asignado a una obra activa. {0}", ex.Message)));
+					return false;
 				}
 				#endregion
 
@@ -380,6 +383,7 @@ namespace Servicio_Tesa.Clases
 				catch (Exception ex)
 				{
 					PGLog.LogInfo(string.Format(string.Format("***Error**** en el proceso de validación de los permisos de acceso de un empleado de contratas. Error al comprobar sus documentos en regla. {0}", ex.Message)));
+					return false;
 				}
 				#endregion
 			}

@@ -423,7 +423,7 @@ namespace Servicio_Tesa.Clases
 
                         // No se deben meter Time Range duplicados
                         if (ExisteTimeRangeEnLista(horariosSemanales, timeOption))
-                        { break; }
+                        { continue; }
                         // cuantos más time ranges menos ocupa el horario
                         if (++numVueltas > NumeroMaximoHorariosEntradaSalida)
                         { break; }

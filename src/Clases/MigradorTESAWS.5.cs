@@ -496,9 +496,7 @@ namespace Servicio_Tesa.Clases
                     PAC_HorarioReglaCalendario destinoHorario = _DC.PAC_HorarioReglaCalendarios.FirstOrDefault(hrc => hrc.ID == IDHorarioReglaCalendario.Value);
                     if (destinoHorario != null)
                     {
-                        // destino is dereferenced here even though the rule may not have been
-                        // found above. If the rule row is missing, this line throws.
-                        destinoHorario.IDReglaCalendario = destino.ID;
+                        destinoHorario.IDReglaCalendario = id;
                         // HoraComienzo and HoraFinal must be exactly four digits in "HHmm" form,
                         // or ParseExact throws. For example "0830" becomes 8*60+30 = 510 minutes.
                         // A null or empty string stores null and means no bound.

@@ -437,9 +437,7 @@ namespace Servicio_Tesa.Clases
             public void GuardarPersonaAccesosComoObjetoDestino()
             {
                 MIG_Migracion usuarioMigrado = _DC.MIG_Migracions.FirstOrDefault(m => m.Tabla == ObjetoMigrableUsuarioTESA.NombreTablaMigracion && m.Objeto == IDPersonaAcceso.ToString());
-                // usuarioMigrado is dereferenced inside the query before the null check below, so
-                // a user without a mapping row reaches this line with a null reference.
-                PersonaAccesos = _DC.ACC_Personas.FirstOrDefault(p => p.IDPersona == usuarioMigrado.IDQualeto);
+                PersonaAccesos = usuarioMigrado == null ? null : _DC.ACC_Personas.FirstOrDefault(p => p.IDPersona == usuarioMigrado.IDQualeto);
 
                 // The existing row is reused when present, so one person keeps a single
                 // ACC_Persona row and a second profile overwrites IDPerfil and the dates.

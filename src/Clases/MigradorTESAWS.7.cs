@@ -267,14 +267,14 @@ namespace Servicio_Tesa.Clases
                 // Different counts always mean different lists, before any element is compared.
                 if (ListaHorariosPuertasAccesos.Count() == listaParaComparar.Count())
                 {
-                    // With equal counts, each incoming pair must exist in the current list.
-                    // Duplicates are not counted, so [A,A] and [A,B] compare equal when A is
-                    // present in both.
+                    // With equal counts, each incoming pair must appear as many times in the
+                    // current list, so [A,A] and [A,B] are different.
                     foreach (HorarioPuertaAcceso horarioPuertaAcceso in listaParaComparar)
                     {
                         // Only door and calendar are compared, so two entries with the same pair
                         // count as the same access.
-                        if (!ListaHorariosPuertasAccesos.Any(hpa => { return hpa.IDCalendarioAccesos == horarioPuertaAcceso.IDCalendarioAccesos && hpa.IDPuerta == horarioPuertaAcceso.IDPuerta; }))
+                        if (ListaHorariosPuertasAccesos.Count(hpa => { return hpa.IDCalendarioAccesos == horarioPuertaAcceso.IDCalendarioAccesos && hpa.IDPuerta == horarioPuertaAcceso.IDPuerta; })
+                            != listaParaComparar.Count(hpa => { return hpa.IDCalendarioAccesos == horarioPuertaAcceso.IDCalendarioAccesos && hpa.IDPuerta == horarioPuertaAcceso.IDPuerta; }))
                         {
                             resultado = false;
                         }

@@ -24,6 +24,12 @@ namespace Servicio_Tesa.Tests
             Assert.False(MigradorTESAWS.EsPersonaConAccesoValido(1, new BD.CTT_Empleado { IDEntidad = 2 }));
             Assert.False(MigradorTESAWS.EsPersonaConAccesoValido(1, new BD.CTT_Empleado { IDEntidad = 3 }));
             Assert.Equal(2, MigradorTESAWS.CargarDocsEntidad(1).Count);
+
+            // Si no se pueden leer las obras o los documentos, no hay acceso.
+            Entorno.Ejecutar("alter view vctt_entidadactivaobras rename to obras");
+            Assert.False(MigradorTESAWS.EsPersonaConAccesoValido(1, new BD.CTT_Empleado { IDEntidad = 1 }));
+            Entorno.Ejecutar("alter view obras rename to vctt_entidadactivaobras; drop function ctt_entidadtiposdocactuales");
+            Assert.False(MigradorTESAWS.EsPersonaConAccesoValido(1, new BD.CTT_Empleado { IDEntidad = 1 }));
         }
     }
 }

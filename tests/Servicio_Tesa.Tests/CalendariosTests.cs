@@ -138,6 +138,20 @@ namespace Servicio_Tesa.Tests
                 }
 
                 Assert.Equal(new[] { "Oficinas_5", "Oficina_12" }, HorariosTESA(entorno).OrderBy(h => h.id).Select(h => h.name));
+
+                // Dos tipos de día que comparten la franja de 8:00 a 15:00: la franja propia del segundo también se envía.
+                Entorno.Ejecutar(@"
+                    INSERT INTO PAC_Calendario (ID, Nombre) VALUES (2, 'Turnos');
+                    INSERT INTO PAC_TipoDia (ID, Nombre, FechaInicio, FechaFin, IncluirAñO, Lunes, Martes, Miercoles, Jueves, Viernes, Sabado, Domingo) VALUES
+                        (2, 'Tarde', current_date, current_date + 2, true, true, true, true, true, true, true, true),
+                        (3, 'Noche', current_date + 3, current_date + 6, true, true, true, true, true, true, true, true);
+                    INSERT INTO PAC_ReglaCalendario (ID, IDCalendario, Orden, IDTipoDia) VALUES (2, 2, 1, 2), (3, 2, 2, 3);
+                    INSERT INTO PAC_HorarioReglaCalendario (IDReglaCalendario, MinutoInicio, MinutoFin) VALUES (2, 480, 900), (2, 960, 1080), (3, 480, 900), (3, 1140, 1260);");
+                var turnos = Planificar(2);
+                turnos.ExisteObjetoEnDestino();
+                turnos.InsertarTimetableTipoPersonalizable(20, false);
+                Assert.Equal(new[] { "0800-1500", "1600-1800", "1900-2100" },
+                    HorariosTESA(entorno).Single(h => h.id == 20).timesAndDaysOption.Select(f => f.timeStart + "-" + f.timeEnd));
             }
         }
 

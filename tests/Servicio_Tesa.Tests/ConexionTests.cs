@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Security;
 using System.Threading;
 using System.Windows.Forms;
 using Servicio_Tesa.Clases;
@@ -41,6 +43,10 @@ namespace Servicio_Tesa.Tests
                 var caido = Assert.Throws<Exception>(() => entorno.Migrador.Conectar());
                 Assert.StartsWith("Error conectando con el WebService de TESA. Error al comprobar la conexión", caido.Message);
                 Assert.False(entorno.Migrador.ConexionEstablecida);
+
+                // Un certificado de una CA desconocida y a nombre de otro servidor no se acepta.
+                Assert.False(ServicePointManager.ServerCertificateValidationCallback(null, null, null,
+                    SslPolicyErrors.RemoteCertificateChainErrors | SslPolicyErrors.RemoteCertificateNameMismatch));
             }
         }
 

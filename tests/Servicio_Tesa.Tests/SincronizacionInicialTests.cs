@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Servicio_Tesa.Clases;
 using Servicio_Tesa.Properties;
@@ -81,6 +82,24 @@ namespace Servicio_Tesa.Tests
                         new object[] { eva.dateActivationSpecified, eva.dateActivation, eva.dateExpirationSpecified, eva.dateExpiration });
                 }
             }
+        }
+
+        [Fact]
+        public void PerfilDeAccesos_ConUnUsuarioDeTESASinMigrar_SeGuarda()
+        {
+            Entorno.ReiniciarBD();
+            new MigradorTESAWS("TESA");
+            var perfil = new MigradorTESAWS.ObjetoMigrablePerfilAccesos
+            {
+                IDPerfilAccesos = 1,
+                DatosTESAPerfilQualeto = new MigradorTESAWS.DatosTESAPerfilQualeto(new List<MigradorTESAWS.HorarioPuertaAcceso>()),
+                UsuariosPerfilAccesos = new List<MigradorTESAWS.HorarioPerfilAcceso> { new MigradorTESAWS.HorarioPerfilAcceso(99, null, null) },
+                ObjetoAMigrar = new BD.ACC_Perfil { Nombre = "Perfil TESA 1", IDCalendario = -2 }
+            };
+
+            int id = perfil.NuevoObjetoEnDestino();
+
+            Assert.Equal("Perfil TESA 1", Valor($"SELECT nombre FROM acc_perfil WHERE id = {id}"));
         }
 
         [Fact]
