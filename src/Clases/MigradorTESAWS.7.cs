@@ -273,8 +273,8 @@ namespace Servicio_Tesa.Clases
                     {
                         // Only door and calendar are compared, so two entries with the same pair
                         // count as the same access.
-                        if (ListaHorariosPuertasAccesos.Count(hpa => { return hpa.IDCalendarioAccesos == horarioPuertaAcceso.IDCalendarioAccesos && hpa.IDPuerta == horarioPuertaAcceso.IDPuerta; })
-                            != listaParaComparar.Count(hpa => { return hpa.IDCalendarioAccesos == horarioPuertaAcceso.IDCalendarioAccesos && hpa.IDPuerta == horarioPuertaAcceso.IDPuerta; }))
+                        Func<HorarioPuertaAcceso, bool> mismoPar = hpa => hpa.IDCalendarioAccesos == horarioPuertaAcceso.IDCalendarioAccesos && hpa.IDPuerta == horarioPuertaAcceso.IDPuerta;
+                        if (ListaHorariosPuertasAccesos.Count(mismoPar) != listaParaComparar.Count(mismoPar))
                         {
                             resultado = false;
                         }
