@@ -33,7 +33,7 @@ namespace Servicio_Tesa
                 MensajeLog(doors.errorType.ToString());
                 return;
             }
-            foreach (Servicio_Tesa.DoorsWebService.wirelessDoor itr in doors.wirelessDoor) MensajeLog(itr.doorId + " " + itr.doorName);
+            foreach (Servicio_Tesa.DoorsWebService.wirelessDoor puerta in doors.wirelessDoor) MensajeLog(puerta.doorId + " " + puerta.doorName);
         }
 
         public void Ws_doorGetAllCompleted(object sender, Servicio_Tesa.DoorsWebService.doorGetAllCompletedEventArgs e)

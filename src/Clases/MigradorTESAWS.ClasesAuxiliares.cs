@@ -230,10 +230,10 @@ namespace Servicio_Tesa.Clases
             public DateTime? FechaInicio { get; set; }
             public DateTime? FechaFin { get; set; }
             public HorarioPerfilAcceso() { }
-            public HorarioPerfilAcceso(int idUsuario, DateTime? fechaIncio, DateTime? fechaFin)
+            public HorarioPerfilAcceso(int idUsuario, DateTime? fechaInicio, DateTime? fechaFin)
             {
                 IDUsuario = idUsuario;
-                FechaInicio = fechaIncio;
+                FechaInicio = fechaInicio;
                 FechaFin = fechaFin;
             }
         }

@@ -504,11 +504,11 @@ namespace Servicio_Tesa.Clases
                         destinoHorario.MinutoFin = string.IsNullOrEmpty(HoraFinal) ? (int?)null : Convert.ToInt32(DateTime.ParseExact(HoraFinal, "HHmm", CultureInfo.InvariantCulture).TimeOfDay.TotalMinutes);
                     }
 
-                    MIG_Migracion migracion2 = _DC.MIG_Migracions.FirstOrDefault(m => m.Tabla == TablaMigracionHorario && m.IDQualeto == IDHorarioReglaCalendario.Value);
+                    MIG_Migracion migracionHorario = _DC.MIG_Migracions.FirstOrDefault(m => m.Tabla == TablaMigracionHorario && m.IDQualeto == IDHorarioReglaCalendario.Value);
 
-                    if (migracion2 != null)
+                    if (migracionHorario != null)
                     {
-                        migracion2.Migrado = true;
+                        migracionHorario.Migrado = true;
                     }
 
                     _DC.SubmitChanges();

@@ -510,7 +510,7 @@ namespace Servicio_Tesa.Clases
             
             public bool CampoActualizarTarjetasCada { get; set; }
 
-            public string CampoActualizarActualizarTarjetasCadaUnidades { get; set; }
+            public string CampoActualizarTarjetasCadaUnidades { get; set; }
 
 
             #endregion
@@ -591,7 +591,7 @@ namespace Servicio_Tesa.Clases
             {
                 try
                 {
-                    ObjetoMigrableGrupoUsuarioTESA omgt = new ObjetoMigrableGrupoUsuarioTESA();
+                    ObjetoMigrableGrupoUsuarioTESA grupoUsuarioTESA = new ObjetoMigrableGrupoUsuarioTESA();
 
                     var usuarioMigrado = MigradorTESAWS._DC.MIG_Migracions.FirstOrDefault(m => m.Tabla == this.TablaMigracionUsuario && m.Objeto == this.IDUsuario.ToString());
                     MIG_Migracion grupoMigrado = null;
@@ -600,7 +600,7 @@ namespace Servicio_Tesa.Clases
                     // created.
                     if (this.IdentificadorGrupo != null)
                     {
-                        grupoMigrado = MigradorTESAWS._DC.MIG_Migracions.FirstOrDefault(m => m.Tabla == omgt.TablaMigracion && m.Objeto == IdentificadorGrupo.ToString());
+                        grupoMigrado = MigradorTESAWS._DC.MIG_Migracions.FirstOrDefault(m => m.Tabla == grupoUsuarioTESA.TablaMigracion && m.Objeto == IdentificadorGrupo.ToString());
                     }
 
                     int? idPerfilQualeto = null;

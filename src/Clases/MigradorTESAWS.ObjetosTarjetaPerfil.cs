@@ -294,22 +294,22 @@ namespace Servicio_Tesa.Clases
                 // calling loop.
                 if (IDPerfilAccesos != null && IDPersonaAcceso != null)
                 {
-                    ACC_Persona pp = _DC.ACC_Personas.FirstOrDefault(p => p.IDPersona == PersonaAccesosIDPersona);
-                    if (pp != null)
+                    ACC_Persona personaAcceso = _DC.ACC_Personas.FirstOrDefault(p => p.IDPersona == PersonaAccesosIDPersona);
+                    if (personaAcceso != null)
                     {
                         if (_DC.MIG_Migracions.Any(m => m.Tabla == ObjetoMigrableUsuarioTESA.NombreTablaMigracion && m.Objeto == IDPersonaAcceso.ToString()))
                         {
-                            pp.IDPersona = _DC.MIG_Migracions.First(m => m.Tabla == ObjetoMigrableUsuarioTESA.NombreTablaMigracion && m.Objeto == IDPersonaAcceso.ToString()).IDQualeto;
+                            personaAcceso.IDPersona = _DC.MIG_Migracions.First(m => m.Tabla == ObjetoMigrableUsuarioTESA.NombreTablaMigracion && m.Objeto == IDPersonaAcceso.ToString()).IDQualeto;
                         }
                         // Reassigns the person to the profile being migrated and resets all
                         // phone-access flags to false on each run.
-                        pp.IDPerfil = ((ACC_Perfil)ObjetoAMigrar).ID;
-                        pp.FechaInicio = horarioPersonaAcceso.FechaInicio;
-                        pp.FechaFin = horarioPersonaAcceso.FechaFin;
-                        pp.AccesoConTelefonoFijo = false;
-                        pp.AccesoConTelefonoMovil = false;
-                        pp.AccesoConTelefonoTrabajo = false;
-                        pp.AccesoConTelefonoAdicional = false;
+                        personaAcceso.IDPerfil = ((ACC_Perfil)ObjetoAMigrar).ID;
+                        personaAcceso.FechaInicio = horarioPersonaAcceso.FechaInicio;
+                        personaAcceso.FechaFin = horarioPersonaAcceso.FechaFin;
+                        personaAcceso.AccesoConTelefonoFijo = false;
+                        personaAcceso.AccesoConTelefonoMovil = false;
+                        personaAcceso.AccesoConTelefonoTrabajo = false;
+                        personaAcceso.AccesoConTelefonoAdicional = false;
                     }
 
 

@@ -41,98 +41,98 @@ namespace Servicio_Tesa.Clases
                 // empty name skips that field entirely, and its value is not stored.
                 try
                 {
-                    DatosInfoPersonalizada iic = new DatosInfoPersonalizada(_DC);
-                    iic.TablaGestionada = Tabla_TRA_Trabajadores;
-                    iic.LeerDatosDeBD(idPersona);
+                    DatosInfoPersonalizada datosPersonalizados = new DatosInfoPersonalizada(_DC);
+                    datosPersonalizados.TablaGestionada = Tabla_TRA_Trabajadores;
+                    datosPersonalizados.LeerDatosDeBD(idPersona);
 
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoGrupoTESA))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoGrupoTESA
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoGrupoTESA
                             , "Texto", CampoGrupoTESA);
                     }
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoPINTESA))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoPINTESA
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoPINTESA
                             , "Texto", CampoPINTESA);
                     }
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoData1))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoData1
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoData1
                             , "Texto", CampoData1);
                     }
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoData2))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoData2
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoData2
                             , "Texto", CampoData2);
                     }
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoData3))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoData3
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoData3
                             , "Texto", CampoData3);
                     }
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoData4))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoData4
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoData4
                             , "Texto", CampoData4);
                     }
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoPuedeAbrirPuertasBloqueadas))
                     {
                         // Boolean fields are stored under the logical type as the text from
                         // bool.ToString(), that is "True" or "False".
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoPuedeAbrirPuertasBloqueadas
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoPuedeAbrirPuertasBloqueadas
                             , PAC_Configuracion_CamposExtra.DaCadenaEnum(PAC_Configuracion_CamposExtra.EnumTipoSistema.Logico)
                             , CampoPuedeAbrirPuertasBloqueadas.ToString());
                     }
 
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoDiscapacitado))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoDiscapacitado
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoDiscapacitado
                             , PAC_Configuracion_CamposExtra.DaCadenaEnum(PAC_Configuracion_CamposExtra.EnumTipoSistema.Logico)
                             , CampoDiscapacitado.ToString());
                     }
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoRegistraAperturasEnLaTarjeta))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoRegistraAperturasEnLaTarjeta
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoRegistraAperturasEnLaTarjeta
                             , PAC_Configuracion_CamposExtra.DaCadenaEnum(PAC_Configuracion_CamposExtra.EnumTipoSistema.Logico)
                             , CampoRegistraAperturasEnLaTarjeta.ToString());
                     }
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoNoAbreSiNoPuedeGuardarMasAperturas))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoNoAbreSiNoPuedeGuardarMasAperturas
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoNoAbreSiNoPuedeGuardarMasAperturas
                             , PAC_Configuracion_CamposExtra.DaCadenaEnum(PAC_Configuracion_CamposExtra.EnumTipoSistema.Logico)
                             , CampoNoAbreSiNoPuedeGuardarMasAperturas.ToString());
                     }
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoModificaSuPropioPlanDeCierre))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoModificaSuPropioPlanDeCierre
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoModificaSuPropioPlanDeCierre
                             , PAC_Configuracion_CamposExtra.DaCadenaEnum(PAC_Configuracion_CamposExtra.EnumTipoSistema.Logico)
                             , CampoModificaSuPropioPlanDeCierre.ToString());
                     }
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoActualizarTarjetasCada))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoActualizarTarjetasCada
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoActualizarTarjetasCada
                             , PAC_Configuracion_CamposExtra.DaCadenaEnum(PAC_Configuracion_CamposExtra.EnumTipoSistema.Logico)
                             , CampoActualizarTarjetasCada.ToString());
                     }
                     if (!String.IsNullOrEmpty(NombreCampoPersonalizadoActualizarTarjetasCadaUnidades))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoActualizarTarjetasCadaUnidades
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoActualizarTarjetasCadaUnidades
                             , PAC_Configuracion_CamposExtra.DaCadenaEnum(PAC_Configuracion_CamposExtra.EnumTipoSistema.DuracionSencilla)
-                            , CampoActualizarActualizarTarjetasCadaUnidades);
+                            , CampoActualizarTarjetasCadaUnidades);
                     }
 
                     // The original external id is written only on the initial migration, so later
                     // updates keep the value stored the first time.
                     if (migracionInicial && !string.IsNullOrEmpty(NombreCampoPersonalizadoIdExternoOriginal))
                     {
-                        iic.ActualizarValorCampo(NombreCampoPersonalizadoIdExternoOriginal, "Texto",
+                        datosPersonalizados.ActualizarValorCampo(NombreCampoPersonalizadoIdExternoOriginal, "Texto",
                             IDExternoOriginal);
                     }
 
                     // All values are written together in one save after every field is set. A
                     // failure anywhere is logged, then rethrown with the original exception as the
                     // inner exception.
-                    iic.GuardarDatosEnBD(idPersona);
+                    datosPersonalizados.GuardarDatosEnBD(idPersona);
                 }
                 catch (Exception ex)
                 {
@@ -490,12 +490,12 @@ namespace Servicio_Tesa.Clases
             }
             private bool RangosHorarioSemanalTimetableAlways()
             {
-                foreach (DiaSemanaPlaneado idTipoDia in HorarioSemanalPlaneado.Keys)
+                foreach (DiaSemanaPlaneado diaSemanaPlaneado in HorarioSemanalPlaneado.Keys)
                 {
                     // The day types checked are those stored on the planned days. A day whose type
                     // was never set keeps the default type of DiaSemanaPlaneado.
                     if (!MigradorTESAWS._DC.VTESA_Horarios.Any(h => h.IDCalendario == IDHorarioSemanalQualeTo
-                        && h.IDTipoDia == idTipoDia.IDTipoDia
+                        && h.IDTipoDia == diaSemanaPlaneado.IDTipoDia
                         && h.HoraInicio == 0
                         && h.MinutoInicio == 0
                         && h.HoraFin == 24

@@ -47,7 +47,7 @@ namespace Servicio_Tesa.Clases
                     CampoNoAbreSiNoPuedeGuardarMasAperturas = usuario.noOpenIfMemoryFull,
                     CampoModificaSuPropioPlanDeCierre = usuario.canModifyOwnLockingPlan,
                     CampoActualizarTarjetasCada = usuario.updateCardPeriodically,
-                    CampoActualizarActualizarTarjetasCadaUnidades = usuario.updateCardUnits
+                    CampoActualizarTarjetasCadaUnidades = usuario.updateCardUnits
                 });
 
                 // La tarjeta lleva el ID del usuario de TESA, con el que se encuentra su persona.

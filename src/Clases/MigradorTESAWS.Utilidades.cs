@@ -92,16 +92,16 @@ namespace Servicio_Tesa.Clases
 			{
 				try
 				{
-					var r = LeerCalendariosTESAWS(null)
+					var calendariosTESA = LeerCalendariosTESAWS(null)
 							.Where(c => c.timezoneCode != 0
 								   && IDPuertasWirelessTESA.Contains(c.doorId)).ToList();
-					if (r != null && r.Count > 0)
+					if (calendariosTESA != null && calendariosTESA.Count > 0)
 					{
-						var listaUsuariosIds = r.Select(c => c.userId).Distinct().ToList();
+						var listaUsuariosIds = calendariosTESA.Select(c => c.userId).Distinct().ToList();
 						foreach (var idUsuario in listaUsuariosIds)
 						{
 							var usuario = BuscarUsuarioTESAWSPorID(idUsuario);
-							var usuarioHorariosPuertasAcceso = DatosTESAPerfilQualeto.GetListaHorariosPuertasAccesos(r.Where(c => c.userId == idUsuario).ToList());
+							var usuarioHorariosPuertasAcceso = DatosTESAPerfilQualeto.GetListaHorariosPuertasAccesos(calendariosTESA.Where(c => c.userId == idUsuario).ToList());
 							if (calendariosAccesosDesdeSincronizacion.Any(om => (om as ObjetoMigrablePerfilAccesos).DatosTESAPerfilQualeto.EsIgual(usuarioHorariosPuertasAcceso)))
 							{
 								var perfilAccesoYaExistente = calendariosAccesosDesdeSincronizacion.First(om => (om as ObjetoMigrablePerfilAccesos).DatosTESAPerfilQualeto.EsIgual(usuarioHorariosPuertasAcceso));

@@ -287,8 +287,8 @@ namespace Servicio_Tesa.Clases
             // Local weekly schedules are cleared and rebuilt before calendars are read, because
             // the calendars built in the next lines depend on them.
             EliminarHorariosSemanalesQualeTo(modoPrueba);
-            List<ObjetoMigrable> objetosCompetoHorariosSemanalesQualeto = LeerHorariosSemanalesQualeTo();
-            ValidarYGuardarHorariosSemanalesQualeTo(objetosCompetoHorariosSemanalesQualeto, modoPrueba);
+            List<ObjetoMigrable> objetosHorarioSemanalQualeTo = LeerHorariosSemanalesQualeTo();
+            ValidarYGuardarHorariosSemanalesQualeTo(objetosHorarioSemanalQualeTo, modoPrueba);
 
             List<lockingPlanInfo> objetosCalendarioTESAWS = LeerCalendariosTESAWS(null);
             List<ObjetoMigrable> objetosCalendarioQualeTo = LeerCalendariosQualeTo(null, objetosCalendarioTESAWS, objetosUsuarioTESAWS, false);
@@ -352,8 +352,8 @@ namespace Servicio_Tesa.Clases
                 EnviarEventoLog("*** " + Resources.Servicio_Tesa_INICIODELPROCESODEMIGRACIONDECALENDARIOS + " ***");
 
                 EliminarHorariosSemanalesQualeTo(modoPrueba);
-                List<ObjetoMigrable> objetosCompetoHorariosSemanalesQualeto = LeerHorariosSemanalesQualeTo();
-                ValidarYGuardarHorariosSemanalesQualeTo(objetosCompetoHorariosSemanalesQualeto, modoPrueba);
+                List<ObjetoMigrable> objetosHorarioSemanalQualeTo = LeerHorariosSemanalesQualeTo();
+                ValidarYGuardarHorariosSemanalesQualeTo(objetosHorarioSemanalQualeTo, modoPrueba);
 
                 List<lockingPlanInfo> objetosCalendarioTESAWS = LeerCalendariosTESAWS(idUsuariosTESA);
                 List<ObjetoMigrable> objetosCalendarioQualeTo = LeerCalendariosQualeTo(idUsuariosQualeto, objetosCalendarioTESAWS, objetosUsuarioTESAWS, forzarMigracionUsuario);
