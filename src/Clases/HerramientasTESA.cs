@@ -16,14 +16,11 @@ namespace Servicio_Tesa.Clases
         {
             // Pads to an even length so every byte is a full digit pair.
             if ((hex.Length % 2) == 1) { hex = "0" + hex; }
-            String result = "";
             System.Text.StringBuilder stb = new System.Text.StringBuilder();
-            stb.Append(result);
             // Copies digit pairs from last to first, so byte order reverses but digits within a
             // byte keep their order.
             for (int i = hex.Length - 2; i >= 0; i = i - 2) { stb.Append(hex.Substring(i, 2)); }
-            result = stb.ToString();
-            return result;
+            return stb.ToString();
         }
 
         private static String DecToHex(decimal d)

@@ -324,7 +324,7 @@ namespace Servicio_Tesa.Clases
                 // The result is -1 when the opening has no lock-system user, and also when it has
                 // one with no platform user. The check at the top of NuevoObjetoEnDestino depends
                 // on this marker.
-                ObjetoDestino.IDUsuario = ObjetoAMigrar.IDUsuario != null ? (ObjetoAMigrar.IDUsuarioQualeto != null ? ObjetoAMigrar.IDUsuarioQualeto : (-1)) : (-1);
+                ObjetoDestino.IDUsuario = ObjetoAMigrar.IDUsuario != null ? (ObjetoAMigrar.IDUsuarioQualeto != null ? ObjetoAMigrar.IDUsuarioQualeto : -1) : -1;
                 ObjetoDestino.NombreUsuario = ObjetoAMigrar.NombreUsuario;
                
             }
@@ -600,7 +600,7 @@ namespace Servicio_Tesa.Clases
                     // created.
                     if (this.IdentificadorGrupo != null)
                     {
-                        grupoMigrado = MigradorTESAWS._DC.MIG_Migracions.FirstOrDefault(m => m.Tabla == grupoUsuarioTESA.TablaMigracion && m.Objeto == IdentificadorGrupo.ToString());
+                        grupoMigrado = MigradorTESAWS._DC.MIG_Migracions.FirstOrDefault(m => m.Tabla == grupoUsuarioTESA.TablaMigracion && m.Objeto == IdentificadorGrupo);
                     }
 
                     int? idPerfilQualeto = null;

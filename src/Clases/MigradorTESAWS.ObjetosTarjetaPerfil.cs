@@ -141,16 +141,14 @@ namespace Servicio_Tesa.Clases
             {
                 get
                 {
-                    int? id = IDPerfilAccesos;
-                    return id;
+                    return IDPerfilAccesos;
                 }
             }
             public override string TablaMigracion
             {
                 get
                 {
-                    string a = NombreMigracion + "_PerfilAccesos";
-                    return a;
+                    return NombreMigracion + "_PerfilAccesos";
                 }
             }
             public static String NombreTablaMigracion
@@ -164,8 +162,7 @@ namespace Servicio_Tesa.Clases
             {
                 get
                 {
-                    string a = NombreMigracion + "_RecursoAccesos";
-                    return a;
+                    return NombreMigracion + "_RecursoAccesos";
                 }
             }
             public static String NombreTablaMigracionRecursoAccesos
@@ -179,8 +176,7 @@ namespace Servicio_Tesa.Clases
             {
                 get
                 {
-                    string a = NombreMigracion + "_PersonaAccesos";
-                    return a;
+                    return NombreMigracion + "_PersonaAccesos";
                 }
             }
             public static String NombreTablaMigracionPersonaAccesos
@@ -202,7 +198,7 @@ namespace Servicio_Tesa.Clases
                 {
                     ap.Nombre = ((ACC_Perfil)ObjetoAMigrar).Nombre;
                     ap.Descripcion = ((ACC_Perfil)ObjetoAMigrar).Descripcion;
-                    ap.IDCalendario = (((ACC_Perfil)ObjetoAMigrar).IDCalendario);
+                    ap.IDCalendario = ((ACC_Perfil)ObjetoAMigrar).IDCalendario;
                     ap.AccesoAZonaPropia = ((ACC_Perfil)ObjetoAMigrar).AccesoAZonaPropia;
                     ap.AccesoAZonasMisClientes = ((ACC_Perfil)ObjetoAMigrar).AccesoAZonasMisClientes;
                     ap.AsignableAClientes = ((ACC_Perfil)ObjetoAMigrar).AsignableAClientes;
@@ -288,13 +284,11 @@ namespace Servicio_Tesa.Clases
             public int? ModificarPersonaAccesosEnDestino(HorarioPerfilAcceso horarioPersonaAcceso, int id)
             {
                 // Aqui el id es directamente el id de la persona que queremos modificar pues en la asignacion de perfil (ACC_Persona) el objeto asignado es la persona
-                int PersonaAccesosIDPersona = id;
-
                 // Nothing is written unless both the profile and the user have been set by the
                 // calling loop.
                 if (IDPerfilAccesos != null && IDPersonaAcceso != null)
                 {
-                    ACC_Persona personaAcceso = _DC.ACC_Personas.FirstOrDefault(p => p.IDPersona == PersonaAccesosIDPersona);
+                    ACC_Persona personaAcceso = _DC.ACC_Personas.FirstOrDefault(p => p.IDPersona == id);
                     if (personaAcceso != null)
                     {
                         if (_DC.MIG_Migracions.Any(m => m.Tabla == ObjetoMigrableUsuarioTESA.NombreTablaMigracion && m.Objeto == IDPersonaAcceso.ToString()))
@@ -560,7 +554,7 @@ namespace Servicio_Tesa.Clases
                     // just below.
                     IDPersonaAcceso = horarioPersonaAcceso.IDUsuario;
                     //comprobamos si existe en destino
-                    int? resultado = ExistePersonaAccesosEnDestino((int)horarioPersonaAcceso.IDUsuario);
+                    int? resultado = ExistePersonaAccesosEnDestino(horarioPersonaAcceso.IDUsuario);
                     if (resultado != null)
                     {
                         //lo modificamos

@@ -190,11 +190,6 @@ namespace Servicio_Tesa.Clases
             public void GuardarGrupoUsuariosTESAComoDestino()
             {
                 GuardarComoObjetoDestino();
-
-                // These casts throw if the objects are not TRA_GrupoTrabajador, even though the
-                // results are not used afterwards.
-                TRA_GrupoTrabajador mtdDestino = (TRA_GrupoTrabajador)ObjetoDestino;
-                TRA_GrupoTrabajador mtdOrigen = (TRA_GrupoTrabajador)ObjetoAMigrar;
             }
 
             #endregion
@@ -381,7 +376,7 @@ namespace Servicio_Tesa.Clases
                         DateTime diaIncluido = new DateTime(de.Anyo.HasValue ? de.Anyo.GetValueOrDefault() : DateTime.Now.Year, de.Mes, de.Dia);
                         // The same date is passed as start and end, so only an exact match on the
                         // planned day turns it on.
-                        if (ValidarFecha(diaIncluido, diaIncluido, (de.Anyo.HasValue) ? true : false, HorarioSemanalPlaneado.Keys.ElementAt(diaPlaneado).FechaDia))
+                        if (ValidarFecha(diaIncluido, diaIncluido, de.Anyo.HasValue, HorarioSemanalPlaneado.Keys.ElementAt(diaPlaneado).FechaDia))
                         {
                             // cambiamos el valor del tipo de día a planear, este tipo de día se incluirá en la planificación siempre
                             HorarioSemanalPlaneado[HorarioSemanalPlaneado.Keys.ElementAt(diaPlaneado)] = true;
@@ -390,7 +385,7 @@ namespace Servicio_Tesa.Clases
                     foreach (VTESA_DiaEspecial de in diasEspecialesExcluidos)
                     {
                         DateTime diaIncluido = new DateTime(de.Anyo.HasValue ? de.Anyo.GetValueOrDefault() : DateTime.Now.Year, de.Mes, de.Dia);
-                        if (ValidarFecha(diaIncluido, diaIncluido, (de.Anyo.HasValue) ? true : false, HorarioSemanalPlaneado.Keys.ElementAt(diaPlaneado).FechaDia))
+                        if (ValidarFecha(diaIncluido, diaIncluido, de.Anyo.HasValue, HorarioSemanalPlaneado.Keys.ElementAt(diaPlaneado).FechaDia))
                         {
                             // cambiamos el valor del tipo de día a planear, este tipo de día se excluirá en la planificación siempre
                             HorarioSemanalPlaneado[HorarioSemanalPlaneado.Keys.ElementAt(diaPlaneado)] = false;

@@ -345,8 +345,7 @@ namespace Servicio_Tesa.Clases
 		public static void EvitarErrorSSL()
 		{
 			ServicePointManager.ServerCertificateValidationCallback =
-				(RemoteCertificateValidationCallback)((s, certificate, chain, sslPolicyErrors) =>
-				  sslPolicyErrors == SslPolicyErrors.None);
+				(s, certificate, chain, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None;
 		}
 		#endregion
 
@@ -366,7 +365,7 @@ namespace Servicio_Tesa.Clases
 				}
 				catch (Exception ex)
 				{
-					PGLog.LogInfo(string.Format(string.Format("***Error**** en el proceso de validación de los permisos de acceso de un empleado de contratas. Error al comprobar que está asignado a una obra activa. {0}", ex.Message)));
+					PGLog.LogInfo(string.Format("***Error**** en el proceso de validación de los permisos de acceso de un empleado de contratas. Error al comprobar que está asignado a una obra activa. {0}", ex.Message));
 					return false;
 				}
 				#endregion
@@ -382,7 +381,7 @@ namespace Servicio_Tesa.Clases
 				}
 				catch (Exception ex)
 				{
-					PGLog.LogInfo(string.Format(string.Format("***Error**** en el proceso de validación de los permisos de acceso de un empleado de contratas. Error al comprobar sus documentos en regla. {0}", ex.Message)));
+					PGLog.LogInfo(string.Format("***Error**** en el proceso de validación de los permisos de acceso de un empleado de contratas. Error al comprobar sus documentos en regla. {0}", ex.Message));
 					return false;
 				}
 				#endregion

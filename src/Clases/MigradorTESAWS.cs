@@ -244,7 +244,7 @@ namespace Servicio_Tesa.Clases
             VaciarCache();
 
             InformarProgresoPaso(1, 5);
-            EnviarEventoLog(string.Format("Inicializando los registro para la migración...", DateTime.Now));
+            EnviarEventoLog("Inicializando los registro para la migración...");
             // The pattern is "~" followed by NombreMigracion and "%", with ESCAPE '~', so every
             // character of the migration name matches literally (a "_" or "%" in the name is not a
             // wildcard) and only the trailing "%" acts as a wildcard. The name is passed as a
@@ -327,7 +327,7 @@ namespace Servicio_Tesa.Clases
             try
             {
                 InformarProgresoPaso(1, 3);
-                EnviarEventoLog(string.Format("Inicializando los registro para la migración...", DateTime.Now));
+                EnviarEventoLog("Inicializando los registro para la migración...");
                 // This loop loads every matching MIG_Migracion row into the context and marks it
                 // through change tracking, which costs more than the single UPDATE used in
                 // ProcesoMigracion. The StartsWith filter is translated to a LIKE with the name
@@ -394,7 +394,7 @@ namespace Servicio_Tesa.Clases
             } catch (Exception ex)
             {
                 EnviarEventoLog("*** " + Resources.Servicio_Tesa_ERRORPROCESODEIMPORTACIONTARJETAMIFARE + " ***");
-                EnviarEventoLog(string.Format("{0}", ex.Message));
+                EnviarEventoLog(ex.Message);
                 PGNucleo.PGLog.LogInfo(string.Format("***Error**** en el proceso de importación de tarjeta MiFare. {0}", ex.Message));
                 return false;
             }
@@ -413,7 +413,7 @@ namespace Servicio_Tesa.Clases
                 VaciarCache();
 
                 InformarProgresoPaso(1, 4);
-                EnviarEventoLog(string.Format("Inicializando los registro para la migración...", DateTime.Now));
+                EnviarEventoLog("Inicializando los registro para la migración...");
                 foreach (BD.MIG_Migracion m in _DC.MIG_Migracions.Where(m => m.Tabla.StartsWith(NombreMigracion)))
                 {
                     m.Migrado = false;
@@ -477,7 +477,7 @@ namespace Servicio_Tesa.Clases
             } catch (Exception ex)
             {
                 EnviarEventoLog("*** " + Resources.Servicio_Tesa_ERRORPROCESODESINCRONIZACIONINICIAL + " ***");
-                EnviarEventoLog(string.Format("{0}", ex.Message));
+                EnviarEventoLog(ex.Message);
                 PGNucleo.PGLog.LogInfo(string.Format("***Error**** en el proceso de sincronización inicial. {0}", ex.Message));
                 return false;
             }
@@ -592,7 +592,7 @@ namespace Servicio_Tesa.Clases
             } catch (Exception ex)
             {
                 EnviarEventoLog("*** " + Resources.Servicio_Tesa_ERRORPROCESOCAMPOSPERSONALIZADOS + " ***");
-                EnviarEventoLog(string.Format("{0}", ex.Message));
+                EnviarEventoLog(ex.Message);
                 PGNucleo.PGLog.LogInfo(string.Format("***Error**** en el proceso de creación de los campos personalizados. {0}", ex.Message));
                 return false;
             }
